@@ -22,7 +22,7 @@ namespace CDNBase
 
         public string HASPErrorDesc
         {
-            get { return "Brak licencji Comarch ERP Optima na serwerze HASP '" + HASPServerCommandLine + "'."; }
+            get { return "Brak licencji Comarch ERP Optima (serwer HASP odmówił)."; }
         }
 
         // Opens the company's database CDN_<Company> on the server that Serwer.txt of the current directory names.
