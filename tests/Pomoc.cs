@@ -19,7 +19,7 @@ namespace JK_Import_Intrastat_XLS.Tests
 
         protected Pomoc()
         {
-            Registry_Od_Nowa();
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(JK_Rejestry.Klucz, false);
             JK_Rejestry.Rejestr_Zapisz("Serwer_Nazwa", "127.0.0.1");
             JK_Rejestry.Rejestr_Zapisz("Serwer_Baza_Akronim", "CDN_Demo");
             JK_Rejestry.Rejestr_Zapisz("Serwer_Uzytkownik", "postgres");
@@ -31,11 +31,6 @@ namespace JK_Import_Intrastat_XLS.Tests
         public void Dispose()
         {
             foreach (Form1 Okno in Application.OpenForms.OfType<Form1>().ToList()) Okno.Dispose();
-        }
-
-        private static void Registry_Od_Nowa()
-        {
-            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(JK_Rejestry.Klucz, false);
         }
 
         // Answers the modal windows that open next, one answer each, in turn.

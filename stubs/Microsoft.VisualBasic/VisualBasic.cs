@@ -137,12 +137,11 @@ namespace Microsoft.VisualBasic.CompilerServices
         }
     }
 
+    // The program reads no Err object: setting and clearing the error need do nothing else.
     public static class ProjectData
     {
-        private static Exception _Blad;
-
-        public static void SetProjectError(Exception ex) { _Blad = ex; }
-        public static void ClearProjectError() { _Blad = null; }
+        public static void SetProjectError(Exception ex) { }
+        public static void ClearProjectError() { }
 
         public static void EndApp()
         {
