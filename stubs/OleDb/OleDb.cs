@@ -78,7 +78,10 @@ namespace System.Data.OleDb
             {
                 DataRow Wiersz = dataTable.NewRow();
                 for (int i = 0; i < dataTable.Columns.Count; i++)
-                    Wiersz[i] = Czytnik.GetValue(i) == null ? (object)DBNull.Value : Convert.ToString(Czytnik.GetValue(i));
+                {
+                    object Wartosc = Czytnik.GetValue(i);
+                    Wiersz[i] = Wartosc == null ? (object)DBNull.Value : Convert.ToString(Wartosc);
+                }
                 dataTable.Rows.Add(Wiersz);
                 Wiersze++;
             }
