@@ -33,9 +33,17 @@ namespace JK_Import_Intrastat_XLS
             if (Module_OPT.JK_CDN_LogowanieAutomatyczne("KB;HA", My.MyProject.Forms.Form1.ComboBox_Bazy_Wielofirmowosc))
             {
                 int licznik = 0;
-                Dodaj_Intratat(licznik);
-                Module_OPT.Wylogowanie();
-                My.MyProject.Forms.Form1.Button_Zapisz.Enabled = false;
+                GenerujDokumenty_BLAD = false;
+                try
+                {
+                    Dodaj_Intratat(licznik);
+                }
+                finally
+                {
+                    Module_OPT.Wylogowanie();
+                }
+                if (!GenerujDokumenty_BLAD)
+                    My.MyProject.Forms.Form1.Button_Zapisz.Enabled = false;
             }
         }
 
@@ -148,7 +156,9 @@ namespace JK_Import_Intrastat_XLS
                     {
                         JK_Bibliotekax_4.Module_Form_Status.Form_Status_Dodaj_Opis("Zapisuję do Optimy...");
                         My.MyProject.Forms.Form1.TSL_Status.Text = "Zapisuję do Optimy...";
+                        GenerujDokumenty_BLAD = true;
                         NewLateBinding.LateCall(Module_OPT.JK_OPT_Sesja, null, "Save", new object[] { }, null, null, null, true);
+                        GenerujDokumenty_BLAD = false;
 
                         int JK_Int = IntrastatNag.ID;
                         DataTable DataTable = JK_Bibliotekax_4.Module_JK_Tabele.Tabela_Select("ise_iseid", "cdn.intrastatElem", "ise_isnid = " + JK_Int, "ise_iseid", false);

@@ -107,12 +107,12 @@ namespace JK_Import_Intrastat_XLS
             if (!(Operators.CompareString(OpenFileDialog1.FileName, "*.xls", false) == 0) & !(Operators.CompareString(OpenFileDialog1.FileName, "*.xlsx", false) == 0))
 			{
 				JK_Bibliotekax_4.module_jk_progres.JK_Progres_Pokaz_Center_Form(this, Module_OPT1.JK_Progres);
+				OleDbConnection ExcelConnection = null;
+				OleDbCommand Command = null;
+				OleDbDataAdapter DataAdapter = null;
 								
                 try
                 {
-					OleDbConnection ExcelConnection;
-					OleDbCommand Command;
-					OleDbDataAdapter DataAdapter;
 					string sFileName = OpenFileDialog1.FileName;
 					Module_OPT1._DataTable1 = new DataTable();
 					string constring = "Provider=Microsoft.ACE.OLEDB.12.0;" + "Data Source=" + OpenFileDialog1.FileName + ";" + "Extended Properties=\"Excel 12.0;HDR=Yes;IMEX=1\";";
@@ -144,6 +144,9 @@ namespace JK_Import_Intrastat_XLS
 				{
 					ProjectData.SetProjectError(ex);
 					Exception exception = ex;
+					DataAdapter?.Dispose();
+					Command?.Dispose();
+					ExcelConnection?.Dispose();
 					JK_Bibliotekax_4.module_jk_progres.JK_Progres_Ukryj(Module_OPT1.JK_Progres);
 					
 					JK_Bibliotekax_4.Module_Komunikat.JK_Komunikat(Module_Komunikat._Tlo.BrakTla, Module_Komunikat._Ikona.Error, "Błąd", exception.Message, "", Module_Komunikat._Button_Ikona.Brak, "", JK_Bibliotekax_4.Module_Komunikat._Button_Ikona.OK, true, -1, DialogResult.OK, -1);
@@ -177,12 +180,12 @@ namespace JK_Import_Intrastat_XLS
 			if (!(Operators.CompareString(OpenFileDialog1.FileName, "*.xls", false) == 0) & !(Operators.CompareString(OpenFileDialog1.FileName, "*.xlsx", false) == 0))
 			{
 				JK_Bibliotekax_4.module_jk_progres.JK_Progres_Pokaz_Center_Form(this, Module_OPT1.JK_Progres);
+				OleDbConnection ExcelConnection = null;
+				OleDbCommand Command = null;
+				OleDbDataAdapter DataAdapter = null;
 
 				try
 				{
-					OleDbConnection ExcelConnection;
-					OleDbCommand Command;
-					OleDbDataAdapter DataAdapter;
 					string sFileName = OpenFileDialog1.FileName;
 					Module_OPT1._DataTable2 = new DataTable();
 					string constring = "Provider=Microsoft.ACE.OLEDB.12.0;" + "Data Source=" + OpenFileDialog1.FileName + ";" + "Extended Properties=\"Excel 12.0;HDR=Yes;IMEX=1\";";
@@ -214,6 +217,9 @@ namespace JK_Import_Intrastat_XLS
 				{
 					ProjectData.SetProjectError(ex);
 					Exception exception = ex;
+					DataAdapter?.Dispose();
+					Command?.Dispose();
+					ExcelConnection?.Dispose();
 					JK_Bibliotekax_4.module_jk_progres.JK_Progres_Ukryj(Module_OPT1.JK_Progres);
 
 					JK_Bibliotekax_4.Module_Komunikat.JK_Komunikat(Module_Komunikat._Tlo.BrakTla, Module_Komunikat._Ikona.Error, "Błąd", exception.Message, "", Module_Komunikat._Button_Ikona.Brak, "", JK_Bibliotekax_4.Module_Komunikat._Button_Ikona.OK, true, -1, DialogResult.OK, -1);
