@@ -97,10 +97,9 @@ namespace JK_Import_Intrastat_XLS
                         bool KB_PLUS_JK = false;
                         bool HA_PLUS_JK = false;
 
-                        foreach (var _JK_Array_2 in _JK_Array)
+                        foreach (string Modul in _JK_Array)
                         {
-                            string SOLLAZO = _JK_Array_2;
-                            switch (SOLLAZO)
+                            switch (Modul)
                             {
                                 case "KP":
                                     {
