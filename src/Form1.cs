@@ -56,12 +56,12 @@ namespace JK_Import_Intrastat_XLS
             Module_OPT1.demo = Module_JK_Licencja._Czy_Wersja_Demo;
             
             JK_Rejestry.Rejestr_Zapisz("Parametry2", Module_JK_Funkcje.JK_Kr(Module_JK_Funkcje.JK_Kr(DateAndTime.Now.ToString() + Conversions.ToString(12345), true, ""), true, ""), false);
-            Module_OPT.k1 = Conversions.ToString(JK_Rejestry.Rejestr_Odczytaj("Nazwa kolumny [Sku / Item Code]", false));
-            Module_OPT.k2 = Conversions.ToString(JK_Rejestry.Rejestr_Odczytaj("Nazwa kolumny [Shipping country]", false));
-            Module_OPT.k3 = Conversions.ToString(JK_Rejestry.Rejestr_Odczytaj("Nazwa kolumny [Buyer Tax ID]", false));
-            Module_OPT.k5 = Conversions.ToString(JK_Rejestry.Rejestr_Odczytaj("Nazwa kolumny [invoice]", false));
-            Module_OPT.k10 = Conversions.ToString(JK_Rejestry.Rejestr_Odczytaj("Nazwa kolumny [PLN_taxable_amount]", false));
-            Module_OPT.k12 = Conversions.ToString(JK_Rejestry.Rejestr_Odczytaj("Nazwa kolumny [Shipping cost (NO VAT)]", false));
+            Module_OPT.Kolumna_Sku = Conversions.ToString(JK_Rejestry.Rejestr_Odczytaj("Nazwa kolumny [Sku / Item Code]", false));
+            Module_OPT.Kolumna_Shipping_Country = Conversions.ToString(JK_Rejestry.Rejestr_Odczytaj("Nazwa kolumny [Shipping country]", false));
+            Module_OPT.Kolumna_Buyer_Tax_ID = Conversions.ToString(JK_Rejestry.Rejestr_Odczytaj("Nazwa kolumny [Buyer Tax ID]", false));
+            Module_OPT.Kolumna_Invoice = Conversions.ToString(JK_Rejestry.Rejestr_Odczytaj("Nazwa kolumny [invoice]", false));
+            Module_OPT.Kolumna_PLN_Taxable_Amount = Conversions.ToString(JK_Rejestry.Rejestr_Odczytaj("Nazwa kolumny [PLN_taxable_amount]", false));
+            Module_OPT.Kolumna_Shipping_Cost = Conversions.ToString(JK_Rejestry.Rejestr_Odczytaj("Nazwa kolumny [Shipping cost (NO VAT)]", false));
             Module_OPT.Qualification_Export = Conversions.ToString(JK_Rejestry.Rejestr_Odczytaj("Oznaczenie dla Qualification = Export", false));
             NumericUpDown1.Value = DateAndTime.Year(DateAndTime.Now);
             NumericUpDown2.Value = DateAndTime.Month(DateAndTime.Now);

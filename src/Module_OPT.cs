@@ -14,12 +14,12 @@ namespace JK_Import_Intrastat_XLS
         public static object JK_OPT_Login;
         public static object JK_OPT_Nieokreslony = null;
 
-        public static string k1;
-        public static string k2;
-        public static string k3;
-        public static string k5;
-        public static string k10;
-        public static string k12;
+        public static string Kolumna_Sku;
+        public static string Kolumna_Shipping_Country;
+        public static string Kolumna_Buyer_Tax_ID;
+        public static string Kolumna_Invoice;
+        public static string Kolumna_PLN_Taxable_Amount;
+        public static string Kolumna_Shipping_Cost;
         public static string Qualification_Export;
 
         public static bool JK_CDN_LogowanieAutomatyczne(string _Moduly, System.Windows.Forms.ComboBox _ComboBox_Bazy_Wielofirmowosc)

@@ -88,7 +88,7 @@ namespace JK_Import_Intrastat_XLS
 
                         try
                         {
-                            if (((Strings.InStr(JK_SQl, Operators.ConcatenateObject(JK_DataRow["Shipping country"], "").ToString().Trim().ToUpper(), CompareMethod.Binary) == 0) & !string.Equals(Operators.ConcatenateObject(JK_DataRow["Qualification"], "").ToString().Trim().ToUpper(), Module_OPT.Qualification_Export.ToUpper(), StringComparison.CurrentCulture)) | (string.Equals(Operators.ConcatenateObject(JK_DataRow["Qualification"], "").ToString().Trim().ToUpper(), "PL", StringComparison.CurrentCulture) & !string.Equals(Strings.Mid(Operators.ConcatenateObject(JK_DataRow[Module_OPT.k5], "").ToString().Trim().ToUpper(), 1, 3), "PL/", StringComparison.CurrentCulture)))
+                            if (((Strings.InStr(JK_SQl, Operators.ConcatenateObject(JK_DataRow["Shipping country"], "").ToString().Trim().ToUpper(), CompareMethod.Binary) == 0) & !string.Equals(Operators.ConcatenateObject(JK_DataRow["Qualification"], "").ToString().Trim().ToUpper(), Module_OPT.Qualification_Export.ToUpper(), StringComparison.CurrentCulture)) | (string.Equals(Operators.ConcatenateObject(JK_DataRow["Qualification"], "").ToString().Trim().ToUpper(), "PL", StringComparison.CurrentCulture) & !string.Equals(Strings.Mid(Operators.ConcatenateObject(JK_DataRow[Module_OPT.Kolumna_Invoice], "").ToString().Trim().ToUpper(), 1, 3), "PL/", StringComparison.CurrentCulture)))
                             {
                                 JK_Bibliotekax_4.Module_Form_Status.Form_Status_Dodaj_Opis("(" + licznik + " z " + JK_CDN + " ) Generuję zapis dla: " + Operators.ConcatenateObject(JK_DataRow["Invoice"], "").ToString().Trim());
                                 My.MyProject.Forms.Form1.TSL_Status.Text = "(" + licznik + " z " + JK_CDN + " ) Generuję zapis dla: \r\n" + Operators.ConcatenateObject(JK_DataRow["Invoice"], "").ToString().Trim();
@@ -98,7 +98,7 @@ namespace JK_Import_Intrastat_XLS
 
                                 try
                                 {
-                                    DataRow[] JK_DataRow1 = _DataTable2.Select(" Sku = '" + Operators.ConcatenateObject(JK_DataRow[Module_OPT.k1], "").ToString().Trim().Replace("'", "''") + "' ");
+                                    DataRow[] JK_DataRow1 = _DataTable2.Select(" Sku = '" + Operators.ConcatenateObject(JK_DataRow[Module_OPT.Kolumna_Sku], "").ToString().Trim().Replace("'", "''") + "' ");
 
                                     if (JK_DataRow1.Length > 0)
                                     {
@@ -110,11 +110,11 @@ namespace JK_Import_Intrastat_XLS
 
                                         IntrastatElem.IloscJMUzup = 1;
 
-                                        IntrastatElem.Kraj = Operators.ConcatenateObject(JK_DataRow[Module_OPT.k2], "").ToString().Trim();
-                                        IntrastatElem.WartoscNetto = Convert.ToDecimal(Conversions.ToDouble(Operators.ConcatenateObject(JK_DataRow[Module_OPT.k10], "").ToString().Trim().Replace(".", ",")));
+                                        IntrastatElem.Kraj = Operators.ConcatenateObject(JK_DataRow[Module_OPT.Kolumna_Shipping_Country], "").ToString().Trim();
+                                        IntrastatElem.WartoscNetto = Convert.ToDecimal(Conversions.ToDouble(Operators.ConcatenateObject(JK_DataRow[Module_OPT.Kolumna_PLN_Taxable_Amount], "").ToString().Trim().Replace(".", ",")));
 
-                                        if (!string.Equals(Operators.ConcatenateObject(JK_DataRow[Module_OPT.k3], "").ToString().Trim(), "", StringComparison.CurrentCulture))
-                                            IntrastatElem.NumerIdentKnt = Operators.ConcatenateObject(JK_DataRow[Module_OPT.k3], "").ToString().Trim();
+                                        if (!string.Equals(Operators.ConcatenateObject(JK_DataRow[Module_OPT.Kolumna_Buyer_Tax_ID], "").ToString().Trim(), "", StringComparison.CurrentCulture))
+                                            IntrastatElem.NumerIdentKnt = Operators.ConcatenateObject(JK_DataRow[Module_OPT.Kolumna_Buyer_Tax_ID], "").ToString().Trim();
                                         else
                                         {
                                             IntrastatElem.NumerIdentKnt = "Natural Person";
@@ -122,7 +122,7 @@ namespace JK_Import_Intrastat_XLS
                                     }
                                     else
                                     {
-                                        JK_Bibliotekax_4.Module_Form_Status.Form_Status_Dodaj_Opis("#CBłąd - w KodyCN brak Sku = '" + Operators.ConcatenateObject(JK_DataRow[Module_OPT.k1], "").ToString().Trim() + "' ");
+                                        JK_Bibliotekax_4.Module_Form_Status.Form_Status_Dodaj_Opis("#CBłąd - w KodyCN brak Sku = '" + Operators.ConcatenateObject(JK_DataRow[Module_OPT.Kolumna_Sku], "").ToString().Trim() + "' ");
                                         IntrastatNag.Elementy.Delete(IntrastatElem);
                                     }
                                 }

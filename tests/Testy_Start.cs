@@ -19,8 +19,8 @@ namespace JK_Import_Intrastat_XLS.Tests
             Assert.Equal("Demo;CDN_Demo", Okno.ComboBox_Bazy_Wielofirmowosc.Text);
             Assert.Equal(DateTime.Now.Year, (int)Okno.NumericUpDown1.Value);
             Assert.Equal(DateTime.Now.Month, (int)Okno.NumericUpDown2.Value);
-            Assert.Equal("Sku / Item Code", Module_OPT.k1);
-            Assert.Equal("NIP nabywcy", Module_OPT.k3);
+            Assert.Equal("Sku / Item Code", Module_OPT.Kolumna_Sku);
+            Assert.Equal("NIP nabywcy", Module_OPT.Kolumna_Buyer_Tax_ID);
             Assert.Equal("Export", Module_OPT.Qualification_Export);
         }
     }
