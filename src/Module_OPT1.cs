@@ -32,11 +32,10 @@ namespace JK_Import_Intrastat_XLS
             Module_OPT.JK_OPT_Application = new ApplicationClass();
             if (Module_OPT.JK_CDN_LogowanieAutomatyczne("KB;HA", My.MyProject.Forms.Form1.ComboBox_Bazy_Wielofirmowosc))
             {
-                int licznik = 0;
                 GenerujDokumenty_BLAD = false;
                 try
                 {
-                    Dodaj_Intratat(licznik);
+                    Dodaj_Intratat(0);
                 }
                 finally
                 {
@@ -51,19 +50,14 @@ namespace JK_Import_Intrastat_XLS
         {
             if (_DataTable1.Rows.Count > 0)
             {
-                int JK_CDN = _DataTable1.Rows.Count;
-                JK_Bibliotekax_4.Module_Form_Status.Form_Status_Dodaj_Opis(Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Interaction.IIf(JK_Bibliotekax_4.Module_JK_Licencja._Czy_Wersja_Demo, "#C", ""), "Liczba pozycji dokumentów do przeniesienia: "), JK_CDN), Interaction.IIf(JK_Bibliotekax_4.Module_JK_Licencja._Czy_Wersja_Demo, " - wersja DEMO przenosi max 10 dokumentów.", ""))));
+                int Liczba_Pozycji = _DataTable1.Rows.Count;
+                JK_Bibliotekax_4.Module_Form_Status.Form_Status_Dodaj_Opis(Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Interaction.IIf(JK_Bibliotekax_4.Module_JK_Licencja._Czy_Wersja_Demo, "#C", ""), "Liczba pozycji dokumentów do przeniesienia: "), Liczba_Pozycji), Interaction.IIf(JK_Bibliotekax_4.Module_JK_Licencja._Czy_Wersja_Demo, " - wersja DEMO przenosi max 10 dokumentów.", ""))));
 
                 DataRow[] Rowsr = _DataTable1.Select();
                 My.MyProject.Forms.Form1.TSL_Status.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
                 My.MyProject.Forms.Form1.TSL_Status.Font = new System.Drawing.Font(My.MyProject.Forms.Form1.TSL_Status.Font.SystemFontName, 8F, System.Drawing.FontStyle.Regular);
 
                 {
-                    DataRow JK_DataRow = null;
-
-                    string PLIK_NAZWA_SKROCONA;
-
-                    PLIK_NAZWA_SKROCONA = "";
                     Module_OPT.JK_OPT_Sesja = NewLateBinding.LateGet(Module_OPT.JK_OPT_Login, null, "CreateSession", new object[] { }, null, null, null);
 
                     CDNTwrb1.IntrastatNag IntrastatNag = (CDNTwrb1.IntrastatNag)NewLateBinding.LateGet(NewLateBinding.LateGet(Module_OPT.JK_OPT_Sesja, null, "CreateObject", new object[] { "CDN.IntrastatNagColl" }, null, null, null), null, "AddNew", new object[] { }, null, null, null);
@@ -79,19 +73,18 @@ namespace JK_Import_Intrastat_XLS
                     CDNTwrb1.KodCN KodCN;
                     KodCN = new CDNTwrb1.KodCNClass();
 
-                    string JK_SQl = Conversions.ToString(JK_Bibliotekax_4.JK_Rejestry.Rejestr_Odczytaj("Kraje nie w UE")).Trim().ToUpper();
+                    string Kraje_Nie_UE = Conversions.ToString(JK_Bibliotekax_4.JK_Rejestry.Rejestr_Odczytaj("Kraje nie w UE")).Trim().ToUpper();
 
-                    foreach (DataRow JK_DataRow_2 in Rowsr)
+                    foreach (DataRow JK_DataRow in Rowsr)
                     {
-                        JK_DataRow = JK_DataRow_2;
                         licznik += 1;
 
                         try
                         {
-                            if (((Strings.InStr(JK_SQl, Operators.ConcatenateObject(JK_DataRow["Shipping country"], "").ToString().Trim().ToUpper(), CompareMethod.Binary) == 0) & !string.Equals(Operators.ConcatenateObject(JK_DataRow["Qualification"], "").ToString().Trim().ToUpper(), Module_OPT.Qualification_Export.ToUpper(), StringComparison.CurrentCulture)) | (string.Equals(Operators.ConcatenateObject(JK_DataRow["Qualification"], "").ToString().Trim().ToUpper(), "PL", StringComparison.CurrentCulture) & !string.Equals(Strings.Mid(Operators.ConcatenateObject(JK_DataRow[Module_OPT.Kolumna_Invoice], "").ToString().Trim().ToUpper(), 1, 3), "PL/", StringComparison.CurrentCulture)))
+                            if (((Strings.InStr(Kraje_Nie_UE, Operators.ConcatenateObject(JK_DataRow["Shipping country"], "").ToString().Trim().ToUpper(), CompareMethod.Binary) == 0) & !string.Equals(Operators.ConcatenateObject(JK_DataRow["Qualification"], "").ToString().Trim().ToUpper(), Module_OPT.Qualification_Export.ToUpper(), StringComparison.CurrentCulture)) | (string.Equals(Operators.ConcatenateObject(JK_DataRow["Qualification"], "").ToString().Trim().ToUpper(), "PL", StringComparison.CurrentCulture) & !string.Equals(Strings.Mid(Operators.ConcatenateObject(JK_DataRow[Module_OPT.Kolumna_Invoice], "").ToString().Trim().ToUpper(), 1, 3), "PL/", StringComparison.CurrentCulture)))
                             {
-                                JK_Bibliotekax_4.Module_Form_Status.Form_Status_Dodaj_Opis("(" + licznik + " z " + JK_CDN + " ) Generuję zapis dla: " + Operators.ConcatenateObject(JK_DataRow["Invoice"], "").ToString().Trim());
-                                My.MyProject.Forms.Form1.TSL_Status.Text = "(" + licznik + " z " + JK_CDN + " ) Generuję zapis dla: \r\n" + Operators.ConcatenateObject(JK_DataRow["Invoice"], "").ToString().Trim();
+                                JK_Bibliotekax_4.Module_Form_Status.Form_Status_Dodaj_Opis("(" + licznik + " z " + Liczba_Pozycji + " ) Generuję zapis dla: " + Operators.ConcatenateObject(JK_DataRow["Invoice"], "").ToString().Trim());
+                                My.MyProject.Forms.Form1.TSL_Status.Text = "(" + licznik + " z " + Liczba_Pozycji + " ) Generuję zapis dla: \r\n" + Operators.ConcatenateObject(JK_DataRow["Invoice"], "").ToString().Trim();
                                 My.MyProject.Application.DoEvents();
 
                                 CDNTwrb1.IntrastatElem IntrastatElem = (CDNTwrb1.IntrastatElem)IntrastatNag.Elementy.AddNew();
@@ -105,7 +98,7 @@ namespace JK_Import_Intrastat_XLS
                                         KodCN = (CDNTwrb1.KodCN)((CDNBase.IAdoCollection)KodyCN)[" KCN_Kod = '" + Operators.ConcatenateObject(JK_DataRow1[0]["Export Codes"], "").ToString().Replace("'", "''") + "' "];
                                         IntrastatElem.Kod = KodCN;
 
-                                        IntrastatElem.RodzajTransakcji = Conversions.ToString(11);
+                                        IntrastatElem.RodzajTransakcji = "11";
                                         IntrastatElem.MasaNetto = 1;
 
                                         IntrastatElem.IloscJMUzup = 1;
@@ -160,8 +153,7 @@ namespace JK_Import_Intrastat_XLS
                         NewLateBinding.LateCall(Module_OPT.JK_OPT_Sesja, null, "Save", new object[] { }, null, null, null, true);
                         GenerujDokumenty_BLAD = false;
 
-                        int JK_Int = IntrastatNag.ID;
-                        DataTable DataTable = JK_Bibliotekax_4.Module_JK_Tabele.Tabela_Select("ise_iseid", "cdn.intrastatElem", "ise_isnid = " + JK_Int, "ise_iseid", false);
+                        DataTable DataTable = JK_Bibliotekax_4.Module_JK_Tabele.Tabela_Select("ise_iseid", "cdn.intrastatElem", "ise_isnid = " + IntrastatNag.ID, "ise_iseid", false);
                         licznik = 0;
                         foreach (DataRow DataRow in DataTable.Rows)
                         {
