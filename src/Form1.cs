@@ -113,7 +113,6 @@ namespace JK_Import_Intrastat_XLS
 								
                 try
                 {
-					string sFileName = OpenFileDialog1.FileName;
 					Module_OPT1._DataTable1 = new DataTable();
 					string constring = "Provider=Microsoft.ACE.OLEDB.12.0;" + "Data Source=" + OpenFileDialog1.FileName + ";" + "Extended Properties=\"Excel 12.0;HDR=Yes;IMEX=1\";";
                              
@@ -143,13 +142,12 @@ namespace JK_Import_Intrastat_XLS
 				catch (Exception ex)
 				{
 					ProjectData.SetProjectError(ex);
-					Exception exception = ex;
 					DataAdapter?.Dispose();
 					Command?.Dispose();
 					ExcelConnection?.Dispose();
 					JK_Bibliotekax_4.module_jk_progres.JK_Progres_Ukryj(Module_OPT1.JK_Progres);
 					
-					JK_Bibliotekax_4.Module_Komunikat.JK_Komunikat(Module_Komunikat._Tlo.BrakTla, Module_Komunikat._Ikona.Error, "Błąd", exception.Message, "", Module_Komunikat._Button_Ikona.Brak, "", JK_Bibliotekax_4.Module_Komunikat._Button_Ikona.OK, true, -1, DialogResult.OK, -1);
+					JK_Bibliotekax_4.Module_Komunikat.JK_Komunikat(Module_Komunikat._Tlo.BrakTla, Module_Komunikat._Ikona.Error, "Błąd", ex.Message, "", Module_Komunikat._Button_Ikona.Brak, "", JK_Bibliotekax_4.Module_Komunikat._Button_Ikona.OK, true, -1, DialogResult.OK, -1);
 					
 					Button_Zapisz.Text = "Rozpocznij import";
 					ProjectData.ClearProjectError();
@@ -186,7 +184,6 @@ namespace JK_Import_Intrastat_XLS
 
 				try
 				{
-					string sFileName = OpenFileDialog1.FileName;
 					Module_OPT1._DataTable2 = new DataTable();
 					string constring = "Provider=Microsoft.ACE.OLEDB.12.0;" + "Data Source=" + OpenFileDialog1.FileName + ";" + "Extended Properties=\"Excel 12.0;HDR=Yes;IMEX=1\";";
 
@@ -216,13 +213,12 @@ namespace JK_Import_Intrastat_XLS
 				catch (Exception ex)
 				{
 					ProjectData.SetProjectError(ex);
-					Exception exception = ex;
 					DataAdapter?.Dispose();
 					Command?.Dispose();
 					ExcelConnection?.Dispose();
 					JK_Bibliotekax_4.module_jk_progres.JK_Progres_Ukryj(Module_OPT1.JK_Progres);
 
-					JK_Bibliotekax_4.Module_Komunikat.JK_Komunikat(Module_Komunikat._Tlo.BrakTla, Module_Komunikat._Ikona.Error, "Błąd", exception.Message, "", Module_Komunikat._Button_Ikona.Brak, "", JK_Bibliotekax_4.Module_Komunikat._Button_Ikona.OK, true, -1, DialogResult.OK, -1);
+					JK_Bibliotekax_4.Module_Komunikat.JK_Komunikat(Module_Komunikat._Tlo.BrakTla, Module_Komunikat._Ikona.Error, "Błąd", ex.Message, "", Module_Komunikat._Button_Ikona.Brak, "", JK_Bibliotekax_4.Module_Komunikat._Button_Ikona.OK, true, -1, DialogResult.OK, -1);
 
 					Button_Zapisz.Text = "Rozpocznij import";
 					ProjectData.ClearProjectError();
