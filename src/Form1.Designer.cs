@@ -126,31 +126,19 @@ namespace JK_Import_Intrastat_XLS
 			this.Button1.TextImageRelation = TextImageRelation.ImageBeforeText;
 			this.Button1.UseVisualStyleBackColor = true;
 			this.NumericUpDown1.Location = new System.Drawing.Point(199, 208);
-			int[] array = new int[4];
-			array[0] = 2300;
-			this.NumericUpDown1.Maximum = new decimal(array);
-			int[] array2 = new int[4];
-			array2[0] = 1900;
-			this.NumericUpDown1.Minimum = new decimal(array2);
+			this.NumericUpDown1.Maximum = new decimal(new int[] { 2300, 0, 0, 0 });
+			this.NumericUpDown1.Minimum = new decimal(new int[] { 1900, 0, 0, 0 });
 			this.NumericUpDown1.Name = "NumericUpDown1";
 			this.NumericUpDown1.Size = new System.Drawing.Size(63, 20);
 			this.NumericUpDown1.TabIndex = 92;
-			int[] array3 = new int[4];
-			array3[0] = 1900;
-			this.NumericUpDown1.Value = new decimal(array3);
+			this.NumericUpDown1.Value = new decimal(new int[] { 1900, 0, 0, 0 });
 			this.NumericUpDown2.Location = new System.Drawing.Point(199, 234);
-			int[] array4 = new int[4];
-			array4[0] = 12;
-			this.NumericUpDown2.Maximum = new decimal(array4);
-			int[] array5 = new int[4];
-			array5[0] = 1;
-			this.NumericUpDown2.Minimum = new decimal(array5);
+			this.NumericUpDown2.Maximum = new decimal(new int[] { 12, 0, 0, 0 });
+			this.NumericUpDown2.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
 			this.NumericUpDown2.Name = "NumericUpDown2";
 			this.NumericUpDown2.Size = new System.Drawing.Size(63, 20);
 			this.NumericUpDown2.TabIndex = 93;
-			int[] array6 = new int[4];
-			array6[0] = 1;
-			this.NumericUpDown2.Value = new decimal(array6);
+			this.NumericUpDown2.Value = new decimal(new int[] { 1, 0, 0, 0 });
 			this.Label2.AutoSize = true;
 			this.Label2.BackColor = System.Drawing.Color.Transparent;
 			this.Label2.Location = new System.Drawing.Point(115, 210);
@@ -224,14 +212,12 @@ namespace JK_Import_Intrastat_XLS
 			set
 			{
 				EventHandler eventHandler = new EventHandler(this.Button_Wczytaj_Click);
-				bool flag = this._Button_Wczytaj != null;
-				if (flag)
+				if (this._Button_Wczytaj != null)
 				{
 					this._Button_Wczytaj.Click -= eventHandler;
 				}
 				this._Button_Wczytaj = value;
-				flag = (this._Button_Wczytaj != null);
-				if (flag)
+				if (this._Button_Wczytaj != null)
 				{
 					this._Button_Wczytaj.Click += eventHandler;
 				}
@@ -271,14 +257,12 @@ namespace JK_Import_Intrastat_XLS
 			set
 			{
 				EventHandler eventHandler = new EventHandler(this.Button_Zapisz_Click);
-				bool flag = this._Button_Zapisz != null;
-				if (flag)
+				if (this._Button_Zapisz != null)
 				{
 					this._Button_Zapisz.Click -= eventHandler;
 				}
 				this._Button_Zapisz = value;
-				flag = (this._Button_Zapisz != null);
-				if (flag)
+				if (this._Button_Zapisz != null)
 				{
 					this._Button_Zapisz.Click += eventHandler;
 				}
@@ -295,14 +279,12 @@ namespace JK_Import_Intrastat_XLS
 			set
 			{
 				EventHandler eventHandler = new EventHandler(this.Button1_Click);
-				bool flag = this._Button1 != null;
-				if (flag)
+				if (this._Button1 != null)
 				{
 					this._Button1.Click -= eventHandler;
 				}
 				this._Button1 = value;
-				flag = (this._Button1 != null);
-				if (flag)
+				if (this._Button1 != null)
 				{
 					this._Button1.Click += eventHandler;
 				}
