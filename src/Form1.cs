@@ -96,7 +96,7 @@ namespace JK_Import_Intrastat_XLS
 		private void Wczytaj_PLIK_xls()
 		{
 			Button_Zapisz.Text = "Rozpocznij import";
-			Module_OPT1._DataTable1 = new DataTable();
+			Module_OPT1._DataTable_Sprzedaz = new DataTable();
 			Button_Zapisz.Enabled = false;
 
 			OpenFileDialog1.Filter = "Excel 2007|*.xlsx|Excel 97-2003|*.xls";
@@ -113,7 +113,7 @@ namespace JK_Import_Intrastat_XLS
 								
                 try
                 {
-					Module_OPT1._DataTable1 = new DataTable();
+					Module_OPT1._DataTable_Sprzedaz = new DataTable();
 					string constring = "Provider=Microsoft.ACE.OLEDB.12.0;" + "Data Source=" + OpenFileDialog1.FileName + ";" + "Extended Properties=\"Excel 12.0;HDR=Yes;IMEX=1\";";
                              
                     string query = Conversions.ToString(Operators.ConcatenateObject("SELECT ", Interaction.IIf(Module_OPT1.demo, " TOP  10 ", "")));
@@ -127,7 +127,7 @@ namespace JK_Import_Intrastat_XLS
 					
 					DataAdapter = new OleDbDataAdapter(Command);
 					
-					DataAdapter.Fill(Module_OPT1._DataTable1);
+					DataAdapter.Fill(Module_OPT1._DataTable_Sprzedaz);
 
 					DataAdapter.Dispose();
 					Command.Dispose();
@@ -135,7 +135,7 @@ namespace JK_Import_Intrastat_XLS
 					ExcelConnection.Dispose();
 					Module_JK_Funkcje.oo();
 
-					Button_Zapisz.Text = "Rozpocznij import, liczba pozycji dokumentów: " + Conversions.ToString(Module_OPT1._DataTable1.Rows.Count);
+					Button_Zapisz.Text = "Rozpocznij import, liczba pozycji dokumentów: " + Conversions.ToString(Module_OPT1._DataTable_Sprzedaz.Rows.Count);
 					Button_Zapisz.Refresh();
 					My.MyProject.Application.DoEvents();
 				}
@@ -167,7 +167,7 @@ namespace JK_Import_Intrastat_XLS
 		private void Wczytaj_PLIK_xls_CN()
 		{
 			Button_Zapisz.Text = "Rozpocznij import";
-			Module_OPT1._DataTable2 = new DataTable();
+			Module_OPT1._DataTable_KodyCN = new DataTable();
 			Button_Zapisz.Enabled = false;
 
 			OpenFileDialog1.Filter = "Excel 2007|*.xlsx|Excel 97-2003|*.xls";
@@ -184,7 +184,7 @@ namespace JK_Import_Intrastat_XLS
 
 				try
 				{
-					Module_OPT1._DataTable2 = new DataTable();
+					Module_OPT1._DataTable_KodyCN = new DataTable();
 					string constring = "Provider=Microsoft.ACE.OLEDB.12.0;" + "Data Source=" + OpenFileDialog1.FileName + ";" + "Extended Properties=\"Excel 12.0;HDR=Yes;IMEX=1\";";
 
 					string query = "SELECT ";
@@ -198,7 +198,7 @@ namespace JK_Import_Intrastat_XLS
 
 					DataAdapter = new OleDbDataAdapter(Command);
 
-					DataAdapter.Fill(Module_OPT1._DataTable2);
+					DataAdapter.Fill(Module_OPT1._DataTable_KodyCN);
 
 					DataAdapter.Dispose();
 					Command.Dispose();

@@ -14,9 +14,9 @@ namespace JK_Import_Intrastat_XLS
 
         public static bool GenerujDokumenty_BLAD = false;
         public static JK_Bibliotekax_4.JK_Progress JK_Progres = new JK_Bibliotekax_4.JK_Progress();
-        public static DataTable _DataTable1 = new DataTable();
+        public static DataTable _DataTable_Sprzedaz = new DataTable();
 
-        public static DataTable _DataTable2 = new DataTable();
+        public static DataTable _DataTable_KodyCN = new DataTable();
 
         public static bool _load = true;
         public static string _Nip_Nieokreslony = "";
@@ -48,12 +48,12 @@ namespace JK_Import_Intrastat_XLS
 
         public static void Dodaj_Intratat(int licznik)
         {
-            if (_DataTable1.Rows.Count > 0)
+            if (_DataTable_Sprzedaz.Rows.Count > 0)
             {
-                int Liczba_Pozycji = _DataTable1.Rows.Count;
+                int Liczba_Pozycji = _DataTable_Sprzedaz.Rows.Count;
                 JK_Bibliotekax_4.Module_Form_Status.Form_Status_Dodaj_Opis(Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Interaction.IIf(JK_Bibliotekax_4.Module_JK_Licencja._Czy_Wersja_Demo, "#C", ""), "Liczba pozycji dokumentów do przeniesienia: "), Liczba_Pozycji), Interaction.IIf(JK_Bibliotekax_4.Module_JK_Licencja._Czy_Wersja_Demo, " - wersja DEMO przenosi max 10 dokumentów.", ""))));
 
-                DataRow[] Rowsr = _DataTable1.Select();
+                DataRow[] Rowsr = _DataTable_Sprzedaz.Select();
                 My.MyProject.Forms.Form1.TSL_Status.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
                 My.MyProject.Forms.Form1.TSL_Status.Font = new System.Drawing.Font(My.MyProject.Forms.Form1.TSL_Status.Font.SystemFontName, 8F, System.Drawing.FontStyle.Regular);
 
@@ -91,7 +91,7 @@ namespace JK_Import_Intrastat_XLS
 
                                 try
                                 {
-                                    DataRow[] JK_DataRow1 = _DataTable2.Select(" Sku = '" + Operators.ConcatenateObject(JK_DataRow[Module_OPT.Kolumna_Sku], "").ToString().Trim().Replace("'", "''") + "' ");
+                                    DataRow[] JK_DataRow1 = _DataTable_KodyCN.Select(" Sku = '" + Operators.ConcatenateObject(JK_DataRow[Module_OPT.Kolumna_Sku], "").ToString().Trim().Replace("'", "''") + "' ");
 
                                     if (JK_DataRow1.Length > 0)
                                     {

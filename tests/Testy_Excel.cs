@@ -14,12 +14,12 @@ namespace JK_Import_Intrastat_XLS.Tests
 
             Wczytaj(Okno.Button_Wczytaj, "Sprzedaz.xlsx");
             Assert.Equal("Rozpocznij import, liczba pozycji dokumentów: 10", Okno.Button_Zapisz.Text);
-            Assert.Equal("PL/1", Module_OPT1._DataTable1.Rows[0]["Invoice"]);
+            Assert.Equal("PL/1", Module_OPT1._DataTable_Sprzedaz.Rows[0]["Invoice"]);
             Assert.False(Okno.Button_Zapisz.Enabled);
 
             Wczytaj(Okno.Button1, "KodyCN.xlsx");
             Assert.True(Okno.Button_Zapisz.Enabled);
-            Assert.Equal("61091000", Module_OPT1._DataTable2.Select("Sku = 'SKU1'")[0]["Export Codes"]);
+            Assert.Equal("61091000", Module_OPT1._DataTable_KodyCN.Select("Sku = 'SKU1'")[0]["Export Codes"]);
         }
 
         [Fact]
